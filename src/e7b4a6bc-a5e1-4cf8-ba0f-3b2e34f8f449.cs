@@ -82,9 +82,9 @@ namespace 三原色分解
                 }
             // Columns 0 and Width-1 and the last row are skipped so that j-1, j+1 and i+1 stay in
             // bounds. Those cells only receive error here and are thresholded by the loops at the
-            // end. The outer loop runs over columns.
-            for (int j = 1; j < bmImage.Width - 1; j++)
-                for (int i = 0; i < bmImage.Height - 1; i++)
+            // end. The loops run row by row, the order the weights are laid out for.
+            for (int i = 0; i < bmImage.Height - 1; i++)
+                for (int j = 1; j < bmImage.Width - 1; j++)
                 {
                     // Black leaves the whole gray value as error; white leaves gray - 255, which
                     // is negative. Gray 200 becomes white with error -55, giving -24, -10, -17 and
