@@ -16,10 +16,14 @@ namespace 三原色分解
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // Image.FromFile keeps the source file open while that image lives; the copy below
-                // gives an in-memory Bitmap for the filters to read and write.
+                // gives an in-memory Bitmap for the filters to read and write, and the loaded image
+                // is disposed to release the file. The image shown before is disposed once replaced.
+                Image 前の画像 = pictureBox1.Image;
                 pictureBox1.Image = Image.FromFile(openFileDialog1.FileName);
                 Bitmap bmImage = new Bitmap(pictureBox1.Image);
+                pictureBox1.Image.Dispose();
                 pictureBox1.Image = bmImage;
+                前の画像?.Dispose();
                 // Every handler below reads pictureBox1.Image without a null check; these items
                 // start disabled in the designer and are only enabled here, once an image is
                 // loaded.
@@ -38,6 +42,7 @@ namespace 三原色分解
                 // Whatever extension the user types, the file is written in BMP format.
                 Bitmap bmImage = new Bitmap(pictureBox1.Image);
                 bmImage.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                bmImage.Dispose();
             }
         }
 
@@ -62,6 +67,7 @@ namespace 三原色分解
                     int cG = (tc.R * 306 + tc.G * 601 + tc.B * 117) >> 10;  //平均値ではない
                     bmImage.SetPixel(j, i, Color.FromArgb(cG, cG, cG));
                 }
+            pictureBox1.Image.Dispose();
             pictureBox1.Image = bmImage;
         }
 
@@ -126,6 +132,7 @@ namespace 三原色分解
                 if (grays[j, bmImage.Height - 1] < 128) bmImage.SetPixel(j, bmImage.Height - 1, Color.Black);
                 else bmImage.SetPixel(j, bmImage.Height - 1, Color.White);
             }
+            pictureBox1.Image.Dispose();
             pictureBox1.Image = bmImage;
 
 
@@ -273,6 +280,7 @@ namespace 三原色分解
                 for (int i = 0; i < bmImage.Height; i++)
                     bmImage.SetPixel(j, i, Color.FromArgb(red[j, i], green[j, i], blue[j, i]));
 
+            pictureBox1.Image.Dispose();
             pictureBox1.Image = bmImage;
         }
 

@@ -62,12 +62,12 @@ namespace 三原色分解.Tests
             ダイアログで押す(メニュー(form, "開く"), ok);
         }
 
-        // JPEG を開いてから、JPEG で崩れない元の画素に置き換える
+        // JPEG を開いてから、JPEG で崩れない元の画素の写しに置き換える（画像処理は前の画像を破棄する）
         static 三原色分解 開いたフォーム(Bitmap bmp)
         {
             var form = new 三原色分解();
             開く(form, bmp);
-            画面(form).Image = bmp;
+            画面(form).Image = new Bitmap(bmp);
             return form;
         }
 
